@@ -41,6 +41,12 @@ namespace IO_RS485
         {
             InitializeComponent();
 
+            // Mono lays the docked tool strip panels out at the size of their first row, so the
+            // content panel hid the menu strip and the log button; at a fixed size they keep the
+            // size that their rows give them.
+            if (Type.GetType("Mono.Runtime") != null)
+                IORS485TSC.TopToolStripPanel.AutoSize = IORS485TSC.LeftToolStripPanel.AutoSize = false;
+
             // This runs before any view is built, so every control created below sees the database
             // already in the state Encrypt leaves it.
             IO_RS485.Database.Controller.RegisterDatabaseController.Encrypt();

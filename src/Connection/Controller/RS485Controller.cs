@@ -211,7 +211,7 @@ namespace IO_RS485.Connection.Controller
 
         public override bool SendAndReceiveCommand(byte[] Command, int NewBaudrate = -1)
         {
-            ResponseSize = 8;
+            ResponseSize = 9;
 
             if (SendCommand(Command) != ConnectionStatusEnum.Ready) return false;
 

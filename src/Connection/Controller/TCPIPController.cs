@@ -171,15 +171,15 @@ namespace IO_RS485.Connection.Controller
                                         
                                         if (received2 > 0)
                                         {
-                                            // A single read is capped at Length-1 bytes. With an
-                                            // 8-byte response, at most 7 are copied per chunk.
+                                            // A single read is capped at Length-1 bytes. With a
+                                            // 9-byte buffer, at most 8 are copied per chunk.
                                             if (received2 >= Response.Length) received2 = Response.Length - 1;
                                             Array.Copy(buffer, 0, Response, received, received2);
                                             received += received2;
 
-                                            // Counts as complete at Length-1 bytes, so with 8
-                                            // expected, 7 received is enough and the last byte may
-                                            // stay zero.
+                                            // Counts as complete at Length-1 bytes, so with a
+                                            // 9-byte buffer, the 8-byte reply is enough and the
+                                            // spare last byte stays zero.
                                             if (received >= (Response.Length - 1))
                                             {
                                                 isOk = true;
@@ -265,8 +265,9 @@ namespace IO_RS485.Connection.Controller
 
         public override bool SendAndReceiveCommand(byte[] Command, int NewBaudrate = -1)
         {
-            // A plain command expects an 8-byte reply.
-            ResponseSize = 8;
+            // A plain command expects an 8-byte reply; the buffer keeps one spare byte, as the
+            // read size does, because the receive loop counts the reply complete at Length-1.
+            ResponseSize = 9;
 
             if (SendCommand(Command) != ConnectionStatusEnum.Ready) return false;
 

@@ -15,9 +15,9 @@ namespace IO_RS485.Database.Controller
     {
         public static SQLiteConnection GetConnection()
         {
-            // Assumes a Windows path containing a backslash; if none exists, LastIndexOf returns
-            // -1 and Substring throws.
-            string FilePath = Assembly.GetEntryAssembly().Location.Substring(0, Assembly.GetEntryAssembly().Location.LastIndexOf("\\"));
+            // The folder of the entry assembly: its path is cut at the last directory separator,
+            // which is a backslash on Windows and a slash elsewhere.
+            string FilePath = Assembly.GetEntryAssembly().Location.Substring(0, Assembly.GetEntryAssembly().Location.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             string ConnectionString = "Data Source=" + FilePath + "\\Database\\RegistersDatabase.db;Version=3;Page Size=1024;Password=<database-password>;";
             return new SQLiteConnection(ConnectionString);
         }
@@ -39,7 +39,7 @@ namespace IO_RS485.Database.Controller
             {
                 // Any exception lands here, not only a wrong password; a failure on this second
                 // attempt propagates to the caller.
-                string FilePath = Assembly.GetEntryAssembly().Location.Substring(0, Assembly.GetEntryAssembly().Location.LastIndexOf("\\"));
+                string FilePath = Assembly.GetEntryAssembly().Location.Substring(0, Assembly.GetEntryAssembly().Location.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 string ConnectionString = "Data Source=" + FilePath + "\\Database\\RegistersDatabase.db;Version=3;Page Size=1024;";
                 Connection = new SQLiteConnection(ConnectionString);
                 Connection.Open();

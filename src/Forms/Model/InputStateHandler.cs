@@ -118,13 +118,13 @@ namespace IO_RS485.Forms.Model
                     using (StreamWriter writer = new StreamWriter(stream, Encoding.Unicode))
                     {
                         writer.WriteLine(Data);
-                        // Tests bits 1 through 16, so bit 0 is never reported. For example, in
-                        // group 1 with bit 3 changed, the line reads "Input 19".
-                        for (int Index = 1; Index <= 16; Index++)
+                        // Bit n-1 is input n, as on the input LEDs. For example, in group 1 with
+                        // bit 3 changed, the line reads "Input 20".
+                        for (int Index = 0; Index < 16; Index++)
                         {
                             if (((OldInputState ^ NewInputState) & (1 << Index)) >= 1)
                             {
-                                writer.WriteLine("\t - Input " + (Index + (16 * InputGroup)) + " state changed: " + ((NewInputState & (1 << Index)) >= 1 ? "0-->1" : "1-->0"));
+                                writer.WriteLine("\t - Input " + (Index + 1 + (16 * InputGroup)) + " state changed: " + ((NewInputState & (1 << Index)) >= 1 ? "0-->1" : "1-->0"));
                             }
                         }
                     }

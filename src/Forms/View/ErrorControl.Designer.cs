@@ -152,6 +152,7 @@ namespace IO_RS485.Forms.View
             this.YesB.TabIndex = 2;
             this.YesB.Text = "Yes";
             this.YesB.UseVisualStyleBackColor = true;
+            this.YesB.Click += new System.EventHandler(this.AskCallback);
             // 
             // NoB
             // 
@@ -162,6 +163,7 @@ namespace IO_RS485.Forms.View
             this.NoB.TabIndex = 3;
             this.NoB.Text = "No";
             this.NoB.UseVisualStyleBackColor = true;
+            this.NoB.Click += new System.EventHandler(this.CloseError);
             // 
             // TypePB
             // 
