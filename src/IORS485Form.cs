@@ -524,6 +524,8 @@ namespace IO_RS485
             }
             else if (AllowErrorControl)
             {
+                ActualCallback = Callback;
+
                 // The open panel's button is set to "Close" and its index is remembered before the
                 // error view takes over the left panel, so ReloadPreviouseControl can bring it
                 // back.
@@ -561,8 +563,7 @@ namespace IO_RS485
                 {
                      LeftPanel.Controls.Add(ViewHolder.UserControl);
                      LeftPanel.Controls[0].Dock = DockStyle.Fill;
-                    // Type 0 ignores the Callback argument and passes ActualCallback instead; that
-                    // field is never assigned in this form, so it stays null here.
+                    // Type 0 passes ActualCallback, the callback of the latest call.
                     if (Type == 0)
                     {
                          ErrorControl.ShowMessage(Sender, ActualCallback, Message, Type);
