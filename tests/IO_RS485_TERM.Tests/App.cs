@@ -79,6 +79,15 @@ namespace IO_RS485_TERM.Tests
                 .Select(x => x.UserControl).OfType<T>().First();
         }
 
+        /// <summary>
+        /// Closes a further window with its views, the ones not shown at the moment included.
+        /// </summary>
+        public static void Close(IORS485Form Other)
+        {
+            foreach (var Holder in Get<System.Collections.Generic.List<IO_RS485.Forms.Container.ViewHolder>>(Other, "ViewHolderList")) Holder.UserControl.Dispose();
+            Other.Dispose();
+        }
+
         public static Device StartDevice(out int Port)
         {
             TcpListener Free = new TcpListener(IPAddress.Loopback, 0);

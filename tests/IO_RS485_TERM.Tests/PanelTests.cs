@@ -64,6 +64,7 @@ namespace IO_RS485_TERM.Tests
             IORS485Form Form = Open();
             App.Ui(() => App.Get<ToolStripMenuItem>(Form, "ExitTSMI").PerformClick());
             App.WaitFor(() => Form.IsDisposed || !Form.Visible, "the window to close");
+            App.Ui(() => App.Close(Form));
         }
 
         [Fact]
@@ -85,7 +86,7 @@ namespace IO_RS485_TERM.Tests
                 App.Ui(() =>
                 {
                     Assert.Equal("Soubor", App.Get<ToolStripMenuItem>(Form, "FileTSMI").Text);
-                    Form.Dispose();
+                    App.Close(Form);
                     App.Get<ToolStripButton>(App.Form, "EnglishTSB").PerformClick();
                     Assert.Equal("File", App.Get<ToolStripMenuItem>(App.Form, "FileTSMI").Text);
                 });
@@ -118,7 +119,7 @@ namespace IO_RS485_TERM.Tests
                 Assert.Equal("1", App.Get<TextBox>(Next, "PortTB").Text);
                 Assert.Equal("57600", App.Get<ComboBox>(Next, "BaudrateCB").SelectedItem);
                 Assert.Equal(42, App.Get<NumericUpDown>(Next, "RS485AddressNUD").Value);
-                Form.Dispose();
+                App.Close(Form);
                 App.Get<NumericUpDown>(Panel, "RS485AddressNUD").Value = 254;
             });
         }
@@ -134,7 +135,7 @@ namespace IO_RS485_TERM.Tests
                 Assert.Equal("Application version:", App.Get<Label>(Left(Form), "ApplicationL").Text);
                 App.Get<Button>(Left(Form), "CloseB").PerformClick();
                 Assert.True(App.Get<SplitContainer>(Form, "IORS485SC").Panel1Collapsed);
-                Form.Dispose();
+                App.Close(Form);
             });
         }
 
@@ -160,7 +161,7 @@ namespace IO_RS485_TERM.Tests
                 Assert.Equal(1, Called);
                 Assert.True(App.Get<ToolStripButton>(Form, "CommunicationLogTSB").Enabled);
                 Assert.IsType<ConnectionControl>(Left(Form));
-                Form.Dispose();
+                App.Close(Form);
             });
         }
     }
