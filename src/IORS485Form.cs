@@ -54,8 +54,8 @@ namespace IO_RS485
             // MainFormItems is filled by reference here and then appended to from the context menu
             // and left tool strip, so LoadResources can translate items of all three by name.
             IO_RS485.Utils.ControlUtil.GetAllMenuItems(ref MainFormItems, MainMS);
-            IO_RS485.Utils.ControlUtil.GetAllItems(MainFormItems, ClearLogCMS);
-            IO_RS485.Utils.ControlUtil.GetAllItems(MainFormItems, LeftTS);
+            IO_RS485.Utils.ControlUtil.GetAllItems(ref MainFormItems, ClearLogCMS);
+            IO_RS485.Utils.ControlUtil.GetAllItems(ref MainFormItems, LeftTS);
 
             SettingsGeneralController = IO_RS485.Settings.Controller.SettingsGeneralController.Instance;
             CommunicationLogController = IO_RS485.Log.Controller.CommunicationLogController.Instance;
@@ -484,9 +484,9 @@ namespace IO_RS485
             }
             else
             {
-                // Unlike SetProgressbarProperty this has no floor: MaxValue smaller than Steps
-                // gives Step 0, so PerformStep stops moving the bar, and a zero Steps throws.
-                ProgressTSPB.Step = MaxValue / Steps;
+                // Floored to 1 as in SetProgressbarProperty, so PerformStep always advances; a
+                // zero Steps throws.
+                ProgressTSPB.Step = (MaxValue / Steps) > 0 ? MaxValue / Steps : 1;
                 // Maximum is recomputed from the new Step so a running bar still fills after Steps
                 // calls; the current Value is left as it is.
                 ProgressTSPB.Maximum = (ProgressTSPB.Step * Steps);
@@ -685,7 +685,7 @@ namespace IO_RS485
         protected override void WndProc(ref Message m)
         {
             // fired when close button is clicked
-            if (m.Msg == WM_SYSCOMMAND && m.WParam.ToInt32() == SC_CLOSE)
+            if (m.Msg == WM_SYSCOMMAND && (m.WParam.ToInt32() & 0xFFF0) == SC_CLOSE)
             {
                 IO_RS485.Forms.Container.ViewHolder ViewHolder = ViewHolderList.Find(x => x.Name.Equals("RegisterControl"));
 

@@ -218,7 +218,7 @@ namespace IO_RS485
                 // Getting resource manager
                 ResourceManager = new ResourceManager("IO_RS485.Language.MainForm.MainForm", Assembly);
                 // Getting resource set
-                ResourceSet ResourceSet = ResourceManager.GetResourceSet(CultureInfo.CurrentCulture, true, true);
+                ResourceSet ResourceSet = ResourceManager.GetResourceSet(CultureInfo, true, true);
 
                 // Controls are matched to resource entries by name, so a control whose Name has no
                 // resource key keeps its designer text.
@@ -303,7 +303,7 @@ namespace IO_RS485
                             Thread.Sleep(IDLE_PERIOD);
                             // The switch to READ happens only if no write, connect or disconnect
                             // changed the state during the sleep.
-                            if (RegisterControlState == RegisterControlStates.IDLE) RegisterControlState = RegisterControlStates.READ;
+                            lock (this) if (RegisterControlState == RegisterControlStates.IDLE) RegisterControlState = RegisterControlStates.READ;
 
                             break;
                         case RegisterControlStates.READ:
@@ -447,11 +447,11 @@ namespace IO_RS485
                                                     else if (RegisterAddress.Address >= 0x1 && RegisterAddress.Address <= 0x5)
                                                     {
                                                         Register.Format = Register.FormatType.BCD;
-                                                        Register.ValueBCD.Append(BaseController.Response[ResponseIdx] + BaseController.Response[ResponseIdx + 1]);
+                                                        Register.ValueBCD.Append(BaseController.Response[ResponseIdx].ToString() + BaseController.Response[ResponseIdx + 1].ToString());
                                                         CommunicationLogController.AddLog(1, string.Format("{0}: {1}",
                                                             new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo),
-                                                            BaseController.Response[ResponseIdx]
-                                                            + BaseController.Response[ResponseIdx + 1])
+                                                            BaseController.Response[ResponseIdx].ToString()
+                                                            + BaseController.Response[ResponseIdx + 1].ToString())
                                                             , false);
                                                     }
                                                     // Normal value in two register
@@ -769,11 +769,20 @@ namespace IO_RS485
                 bool IsWriteOK = true;
                 int WriteCommandCounter = 0;
 
-                // Wait untill other operations finish
-                SpinWait.SpinUntil(() => RegisterControlState == RegisterControlStates.IDLE);
+                // Wait untill other operations finish. IDLE is taken to WRITE in one step, so the
+                // read thread cannot start a read, which waits for the UI thread, before the write
+                // runs there.
+                SpinWait.SpinUntil(() =>
+                {
+                    lock (this)
+                    {
+                        if (RegisterControlState == RegisterControlStates.IDLE) RegisterControlState = RegisterControlStates.WRITE;
+                        return RegisterControlState == RegisterControlStates.WRITE;
+                    }
+                });
 
                 // After the wait, the method runs again on the UI thread. There the state is
-                // already IDLE, so the wait returns at once.
+                // already WRITE, so the wait returns at once.
                 if (this.InvokeRequired)
                 {
                     this.Invoke(new WriteRegistersThreadMethodDelegate(WriteRegistersThreadMethod));

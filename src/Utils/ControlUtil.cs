@@ -33,7 +33,7 @@ namespace IO_RS485.Utils
         /// </summary>
         /// <param name="Items"></param>
         /// <param name="Control"></param>
-        public static void GetAllItems(List<ToolStripItem> Items, ToolStrip Control)
+        public static void GetAllItems(ref List<ToolStripItem> Items, ToolStrip Control)
         {
             if (Items == null)
             {

@@ -92,7 +92,7 @@ namespace IO_RS485.Utils
                 int charLocation = text.IndexOf(From, StringComparison.Ordinal);
                 if (charLocation > -1)
                 {
-                    int toIndexResponse = text.IndexOf(To, charLocation, StringComparison.Ordinal);
+                    int toIndexResponse = text.IndexOf(To, charLocation + 1, StringComparison.Ordinal);
 
                     if (toIndexResponse == -1) toIndexResponse = text.IndexOf("\r", charLocation, StringComparison.Ordinal);
 

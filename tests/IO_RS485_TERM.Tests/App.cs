@@ -40,14 +40,19 @@ namespace IO_RS485_TERM.Tests
             if (Form == null) throw new InvalidOperationException("the program did not start", Failure);
         }
 
+        /// <summary>
+        /// Fails, and does not wait for ever, when the UI thread is blocked.
+        /// </summary>
         public static T Ui<T>(Func<T> Function)
         {
-            return (T)Form.Invoke(Function);
+            IAsyncResult Result = Form.BeginInvoke(Function);
+            Assert.True(Result.AsyncWaitHandle.WaitOne(30000), "the UI thread is blocked");
+            return (T)Form.EndInvoke(Result);
         }
 
         public static void Ui(Action Action)
         {
-            Form.Invoke(Action);
+            Ui(() => { Action(); return 0; });
         }
 
         public static T Get<T>(object Owner, string Name)

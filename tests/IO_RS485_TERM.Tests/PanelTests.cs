@@ -161,6 +161,9 @@ namespace IO_RS485_TERM.Tests
                 Assert.Equal(1, Called);
                 Assert.True(App.Get<ToolStripButton>(Form, "CommunicationLogTSB").Enabled);
                 Assert.IsType<ConnectionControl>(Left(Form));
+
+                ErrorControl.Instance.ShowMessage(Form, null, "Test", 3);
+                Assert.Equal("Ok", App.Get<Button>(ErrorControl.Instance, "YesB").Text);
                 App.Close(Form);
             });
         }

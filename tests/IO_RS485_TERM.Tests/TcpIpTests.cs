@@ -70,7 +70,7 @@ namespace IO_RS485_TERM.Tests
         [Fact]
         public void ConnectReadsAndShowsTheRegisters()
         {
-            Connect("4=12", "5=23", "6=77", "8=192", "9=10", "10=16", "11=5", "14=100", "43=1", "44=2");
+            Connect("4=258", "5=515", "6=77", "8=192", "9=10", "10=16", "11=5", "14=100", "43=1", "44=2");
             try
             {
                 App.Ui(() =>
@@ -121,6 +121,8 @@ namespace IO_RS485_TERM.Tests
             Device Device = Connect("6=79");
             try
             {
+                // The UI thread stays busy after the click past the start of the next read.
+                App.WaitFor(() => App.Get<object>(Registers, "RegisterControlState").ToString() == "IDLE", "an idle read loop");
                 App.Ui(() =>
                 {
                     App.Get<CheckBox>(Registers, "DeviceAddressCHB").Checked = true;
@@ -132,6 +134,7 @@ namespace IO_RS485_TERM.Tests
                     App.Get<ComboBox>(Registers, "InputToCB").SelectedIndex = 3;
                     App.Get<NumericUpDown>(Registers, "InputValueNUD").Value = 70000;
                     App.Call(Registers, "WriteRegistersClick", App.Get<Button>(Registers, "WriteRegisterB"), EventArgs.Empty);
+                    System.Threading.Thread.Sleep(1500);
                 });
                 App.WaitFor(() => Text(Registers, "WriteStatusL") == "Write OK", "the write");
                 Assert.Equal(new ushort[] { 17, 0, 55 }, Device.Registers.Skip(7).Take(3));
@@ -174,6 +177,20 @@ namespace IO_RS485_TERM.Tests
                 App.Ui(() => Assert.Equal("0", App.Get<Button>(Panel, "ConnectB").Tag));
                 App.WaitFor(() => LogTests.Entries().Any(x => x.SubItems[1].Text == "Error"), "the error in the log");
             }
+            // RS485 with no port and no baud rate chosen.
+            App.Ui(() =>
+            {
+                LogTests.Log().ClearLogs();
+                App.Get<TabControl>(Panel, "ConnectionTypeTC").SelectedIndex = 0;
+                foreach (string Name in new[] { "COMPortCB", "BaudrateCB" })
+                {
+                    App.Get<ComboBox>(Panel, Name).SelectedIndex = -1;
+                    App.Get<ComboBox>(Panel, Name).Text = "";
+                }
+                App.Call(Panel, "ConnectClick", App.Get<Button>(Panel, "ConnectB"), EventArgs.Empty);
+                Assert.Equal("0", App.Get<Button>(Panel, "ConnectB").Tag);
+            });
+            App.WaitFor(() => LogTests.Entries().Any(x => x.SubItems[1].Text == "Error"), "the RS485 error in the log");
         }
     }
 }

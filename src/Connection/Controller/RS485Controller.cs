@@ -95,10 +95,17 @@ namespace IO_RS485.Connection.Controller
                         {
                             CommunicationLogController.AddLog(0, string.Format("{0}: {1}", e.Source, e.Message), true);
                             // If closing fails, both lines are driven low again and the port is
-                            // still treated as Ready.
-                            RS485Port.DtrEnable = false;
-                            RS485Port.RtsEnable = false;
-                            ConnectionStatus = ConnectionStatusEnum.Ready;
+                            // still treated as Ready; if that fails too, as NotReady.
+                            try
+                            {
+                                RS485Port.DtrEnable = false;
+                                RS485Port.RtsEnable = false;
+                                ConnectionStatus = ConnectionStatusEnum.Ready;
+                            }
+                            catch (Exception)
+                            {
+                                ConnectionStatus = ConnectionStatusEnum.NotReady;
+                            }
                         }
 
                         break;
@@ -146,7 +153,7 @@ namespace IO_RS485.Connection.Controller
                                     received2 = RS485Port.Read(buffer, 0, buffer.Length);
                                     // The same Length-1 cap and completion rule as the TCP
                                     // receive.
-                                    if (received2 >= Response.Length) received2 = Response.Length - 1;
+                                    if (received2 > Response.Length - 1 - received) received2 = Response.Length - 1 - received;
                                     Array.Copy(buffer, 0, Response, received, received2);
                                     received += received2;
                                     if (received >= (Response.Length - 1))

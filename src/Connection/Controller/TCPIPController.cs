@@ -156,9 +156,9 @@ namespace IO_RS485.Connection.Controller
                             while (true)
                             {
                                 // Example: time = 1000 with a 2000 ms timeout gives up once
-                                // TickCount reaches 3000. Around the wrap of TickCount the sum can
-                                // overflow.
-                                if (Environment.TickCount >= (time + RecResponseTimeout))
+                                // TickCount reaches 3000. The difference stays right when
+                                // TickCount wraps.
+                                if (Environment.TickCount - time >= RecResponseTimeout)
                                 {
                                     throw new TimeoutException();
                                 }
@@ -171,9 +171,9 @@ namespace IO_RS485.Connection.Controller
                                         
                                         if (received2 > 0)
                                         {
-                                            // A single read is capped at Length-1 bytes. With a
-                                            // 9-byte buffer, at most 8 are copied per chunk.
-                                            if (received2 >= Response.Length) received2 = Response.Length - 1;
+                                            // A read is capped at the space left below Length-1
+                                            // bytes. With a 9-byte buffer, at most 8 are copied.
+                                            if (received2 > Response.Length - 1 - received) received2 = Response.Length - 1 - received;
                                             Array.Copy(buffer, 0, Response, received, received2);
                                             received += received2;
 
@@ -187,15 +187,15 @@ namespace IO_RS485.Connection.Controller
                                                 break;
                                             }
                                         }
-
-                                        // Stops waiting if another thread changed the status, for
-                                        // example a Close request. No data is logged in that case.
-                                        if (ConnectionStatus != ConnectionStatusEnum.RecResponse) break;
                                     }
                                     else
                                     {
                                         Thread.Sleep(1);
                                     }
+
+                                    // Stops waiting if another thread changed the status, for
+                                    // example a Close request. No data is logged in that case.
+                                    if (ConnectionStatus != ConnectionStatusEnum.RecResponse) break;
                                 }
                                 catch (SocketException e)
                                 {

@@ -110,7 +110,7 @@ namespace IO_RS485.Connection.View {
                 tabPage.Text = this.ResourceManager.GetString(tabPage.Name, this.CultureInfo);
             }
 
-            ResourceSet resourceSet = this.ResourceManager.GetResourceSet(CultureInfo.CurrentCulture, true, true);
+            ResourceSet resourceSet = this.ResourceManager.GetResourceSet(this.CultureInfo, true, true);
 
             foreach (System.Collections.DictionaryEntry entry in resourceSet) {
                 foreach (Control control in this.ConnectionTypeControls) {
@@ -170,14 +170,21 @@ namespace IO_RS485.Connection.View {
                     this.RS485Controller.InitBaseController(this.IORS485Form, this.CultureInfo);
 
                     // The serial link always uses 8 data bits, no parity and one stop bit. Only
-                    // the port and baud rate come from the editors, for example "COM3" and "9600".
-                    this.RS485Controller.RS485Port = new SerialPort(
-                        (string)this.COMPortCB.SelectedItem,
-                        int.Parse((string)this.BaudrateCB.SelectedItem),
-                        Parity.None,
-                        8,
-                        StopBits.One
-                    );
+                    // the port and baud rate come from the editors, for example "COM3" and "9600",
+                    // chosen or typed; an empty or wrong one is logged and nothing is opened.
+                    try {
+                        this.RS485Controller.RS485Port = new SerialPort(
+                            this.COMPortCB.Text,
+                            int.Parse(this.BaudrateCB.Text),
+                            Parity.None,
+                            8,
+                            StopBits.One
+                        );
+                    }
+                    catch (Exception Error) {
+                        this.CommunicationLogController.AddLog(0, string.Format("{0}: {1}", Error.Source, Error.Message), true);
+                        return;
+                    }
 
                     this.BaseController = this.RS485Controller;
 
@@ -185,8 +192,8 @@ namespace IO_RS485.Connection.View {
                     this.CommunicationLogController.AddLog(
                         1,
                         string.Format("{0}: {1}, {2}: {3}", 
-                            new ResourceManager("IO_RS485.Language.Log.Log", this.Assembly).GetString("RS485Port", this.CultureInfo), (string)this.COMPortCB.SelectedItem,
-                            new ResourceManager("IO_RS485.Language.Log.Log", this.Assembly).GetString("Baudrate", this.CultureInfo), (string)this.BaudrateCB.SelectedItem
+                            new ResourceManager("IO_RS485.Language.Log.Log", this.Assembly).GetString("RS485Port", this.CultureInfo), this.COMPortCB.Text,
+                            new ResourceManager("IO_RS485.Language.Log.Log", this.Assembly).GetString("Baudrate", this.CultureInfo), this.BaudrateCB.Text
                         ),
                         true
                     );

@@ -38,7 +38,9 @@ namespace IO_RS485.Database.Controller
             catch
             {
                 // Any exception lands here, not only a wrong password; a failure on this second
-                // attempt propagates to the caller.
+                // attempt propagates to the caller. The first connection is closed before it is
+                // replaced.
+                Connection.Close();
                 string FilePath = Assembly.GetEntryAssembly().Location.Substring(0, Assembly.GetEntryAssembly().Location.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 string ConnectionString = "Data Source=" + FilePath + "\\Database\\RegistersDatabase.db;Version=3;Page Size=1024;";
                 Connection = new SQLiteConnection(ConnectionString);

@@ -38,9 +38,7 @@ namespace IO_RS485.Forms.View
         {
             Assembly = System.Reflection.Assembly.Load("IO_RS485_TERM");
             ResourceManager = new System.Resources.ResourceManager("IO_RS485.Language.MainForm.MainForm", Assembly);
-            // Uses the thread's CurrentCulture, not the CultureInfo field, so switching language
-            // only works if the caller also changes the thread culture.
-            ResourceSet rs = ResourceManager.GetResourceSet(System.Globalization.CultureInfo.CurrentCulture, true, true);
+            ResourceSet rs = ResourceManager.GetResourceSet(CultureInfo, true, true);
             foreach (System.Collections.DictionaryEntry d in rs)
                 foreach (Control c in AboutControls)
                     if (d.Key.ToString() == c.Name)
@@ -48,7 +46,7 @@ namespace IO_RS485.Forms.View
         }
 
         /// <summary>
-        /// Only stores the culture; which texts load still depends on CurrentCulture.
+        /// Stores the culture and loads the texts in it.
         /// </summary>
         public void ReloadResources(CultureInfo CultureInfo)
         {

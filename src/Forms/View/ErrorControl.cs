@@ -25,8 +25,8 @@ namespace IO_RS485.Forms.View
         #endregion
 
         /// <summary>
-        /// Created lazily through the parameterless constructor, so this instance never runs
-        /// InitializeComponent and has no IORS485Form or controls.
+        /// The error view of the latest form. Only when no form has made one yet is it created
+        /// through the parameterless constructor, which has no IORS485Form or controls.
         /// </summary>
         public static ErrorControl Instance
         {
@@ -51,6 +51,7 @@ namespace IO_RS485.Forms.View
             InitializeComponent();
             ControlUtil.GetAllControls(ref ErrorControls, this);
             LoadResources();
+            instance = this;
         }
 
         /// <summary>
@@ -61,9 +62,8 @@ namespace IO_RS485.Forms.View
         {
             Assembly Assembly = System.Reflection.Assembly.Load("IO_RS485_TERM");
             ResourceManager ResourceManager = new System.Resources.ResourceManager("IO_RS485.Language.Error.Error", Assembly);
-            // CurrentCulture here, while ShowMessage looks strings up with the CultureInfo field;
-            // the two can differ.
-            ResourceSet rs = ResourceManager.GetResourceSet(System.Globalization.CultureInfo.CurrentCulture, true, true);
+            // The CultureInfo field, as ShowMessage uses for its strings.
+            ResourceSet rs = ResourceManager.GetResourceSet(CultureInfo, true, true);
             foreach (System.Collections.DictionaryEntry d in rs)
                 foreach (Control c in ErrorControls)
                     if (d.Key.ToString() == c.Name)

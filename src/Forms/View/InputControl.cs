@@ -33,7 +33,7 @@ namespace IO_RS485.Forms.View {
 
             // Resource keys are matched to control names, so renaming a control drops its
             // translated text.
-            ResourceSet ResourceSet = ResourceManager.GetResourceSet(CultureInfo.CurrentCulture, true, true);
+            ResourceSet ResourceSet = ResourceManager.GetResourceSet(CultureInfo, true, true);
 
             foreach (DictionaryEntry item in ResourceSet)
             {
