@@ -19,7 +19,6 @@ namespace IO_RS485.Log.View
     {
         #region Attributes
 
-        private IORS485Form IORS485Form;
         private CultureInfo CultureInfo;
         private List<Control> LogControls;
         private Assembly Assembly;
@@ -30,7 +29,6 @@ namespace IO_RS485.Log.View
 
         public CommunicationLogControl(IORS485Form IORS485Form, CultureInfo CultureInfo, ContextMenuStrip ClearLogCMS)
         {
-            this.IORS485Form = IORS485Form;
             this.CultureInfo = CultureInfo;
             InitializeComponent();
             // The main form's context menu is the list's own, so its Clear item reaches ClearLogs.
