@@ -433,7 +433,7 @@ namespace IO_RS485
                 CommunicationLogTSB.Enabled = ConnectionTSB.Enabled = Value;
         }
 
-        public void ReloadPreviouseControl()
+        public void ReloadPreviousControl()
         {
             // ContainerIdx is set by LoadErrorControl to the side panel that was open before the
             // error view replaced it: 1 connection, 2 communication log, 0 none. Values like 3,
@@ -527,7 +527,7 @@ namespace IO_RS485
                 ActualCallback = Callback;
 
                 // The open panel's button is set to "Close" and its index is remembered before the
-                // error view takes over the left panel, so ReloadPreviouseControl can bring it
+                // error view takes over the left panel, so ReloadPreviousControl can bring it
                 // back.
                 if ((string) CommunicationLogTSB.Tag == "Open")
                 {
@@ -691,7 +691,7 @@ namespace IO_RS485
 
                 if (ViewHolder != null)
                 {
-                    ((IO_RS485.Forms.View.RegisterControl)ViewHolder.UserControl).FomrClose = true;
+                    ((IO_RS485.Forms.View.RegisterControl)ViewHolder.UserControl).FormClose = true;
                 }
             }
 

@@ -136,8 +136,8 @@ namespace IO_RS485.Connection.Controller
                         {
                             var isOk = false;
                             var received = 0;
-                            var received2 = 0;
-                            var t = 0;
+                            var receivedChunk = 0;
+                            var passes = 0;
                             var buffer = new byte[MAX_BUFFER_SIZE];
 
                             // This has no effect on the loop below. Read runs only when bytes are
@@ -150,12 +150,12 @@ namespace IO_RS485.Connection.Controller
                             {
                                 if (RS485Port.BytesToRead > 0)
                                 {
-                                    received2 = RS485Port.Read(buffer, 0, buffer.Length);
+                                    receivedChunk = RS485Port.Read(buffer, 0, buffer.Length);
                                     // The same Length-1 cap and completion rule as the TCP
                                     // receive.
-                                    if (received2 > Response.Length - 1 - received) received2 = Response.Length - 1 - received;
-                                    Array.Copy(buffer, 0, Response, received, received2);
-                                    received += received2;
+                                    if (receivedChunk > Response.Length - 1 - received) receivedChunk = Response.Length - 1 - received;
+                                    Array.Copy(buffer, 0, Response, received, receivedChunk);
+                                    received += receivedChunk;
                                     if (received >= (Response.Length - 1))
                                     {
                                         isOk = true;
@@ -165,10 +165,10 @@ namespace IO_RS485.Connection.Controller
                                 }
 
                                 Thread.Sleep(1);
-                                t++;
+                                passes++;
                                 // Counts loop passes, not milliseconds. Each pass sleeps at least
                                 // 1 ms, so a value of 2000 waits at least 2 s, often longer.
-                                if (t >= RecResponseTimeout) throw new TimeoutException();
+                                if (passes >= RecResponseTimeout) throw new TimeoutException();
                                 if (ConnectionStatus != ConnectionStatusEnum.RecResponse)
                                     break;
                             }

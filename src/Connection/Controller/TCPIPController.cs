@@ -143,7 +143,7 @@ namespace IO_RS485.Connection.Controller
                         {
                             var isOk = false;
                             var received = 0;
-                            var received2 = 0;
+                            var receivedChunk = 0;
                             var buffer = new byte[MAX_BUFFER_SIZE];
                             var time = new int();
 
@@ -167,15 +167,15 @@ namespace IO_RS485.Connection.Controller
                                 {
                                     if (TCPIPSocket.Available > 0)
                                     {
-                                        received2 = TCPIPSocket.Receive(buffer, buffer.Length, SocketFlags.None);
+                                        receivedChunk = TCPIPSocket.Receive(buffer, buffer.Length, SocketFlags.None);
                                         
-                                        if (received2 > 0)
+                                        if (receivedChunk > 0)
                                         {
                                             // A read is capped at the space left below Length-1
                                             // bytes. With a 9-byte buffer, at most 8 are copied.
-                                            if (received2 > Response.Length - 1 - received) received2 = Response.Length - 1 - received;
-                                            Array.Copy(buffer, 0, Response, received, received2);
-                                            received += received2;
+                                            if (receivedChunk > Response.Length - 1 - received) receivedChunk = Response.Length - 1 - received;
+                                            Array.Copy(buffer, 0, Response, received, receivedChunk);
+                                            received += receivedChunk;
 
                                             // Counts as complete at Length-1 bytes, so with a
                                             // 9-byte buffer, the 8-byte reply is enough and the

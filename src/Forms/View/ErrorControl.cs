@@ -162,7 +162,7 @@ namespace IO_RS485.Forms.View
         private void CloseError(object sender, EventArgs e)
         {
             IORS485Form.SideBarsEnable(true);
-            IORS485Form.ReloadPreviouseControl();
+            IORS485Form.ReloadPreviousControl();
             this.IORS485Form.ProgressbarFinish();
         }
 
@@ -172,7 +172,7 @@ namespace IO_RS485.Forms.View
         /// </summary>
         private void AskCallback(object sender, EventArgs e)
         {
-            IORS485Form.ReloadPreviouseControl();
+            IORS485Form.ReloadPreviousControl();
             IORS485Form.SideBarsEnable(true);
             if(Type != 1 && Type != 3  && Type != 4 && Type != 5)
                 Callback.Invoke();

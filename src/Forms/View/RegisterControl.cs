@@ -81,7 +81,7 @@ namespace IO_RS485
             // Timer periodic read
             private System.Timers.Timer ReadTimer;
             // Form close
-            public bool FomrClose { get; set; }
+            public bool FormClose { get; set; }
             // Login password
             private string LoginPassword;
 
@@ -308,7 +308,7 @@ namespace IO_RS485
                             break;
                         case RegisterControlStates.READ:
 
-                            bool RequestSuccess = false;
+                            bool RequestFailed = false;
 
                             // Clear Registers value
                             foreach (Register Register in RegisterList)
@@ -492,11 +492,11 @@ namespace IO_RS485
                                     else
                                     {
                                         Console.WriteLine("Failed");
-                                        RequestSuccess = true;
+                                        RequestFailed = true;
                                     }
 
                                     // Error occured during command
-                                    if (RequestSuccess)
+                                    if (RequestFailed)
                                     {
                                         CommunicationLogController.AddLog(0, string.Format("{0} from {1} to {2}",
                                             new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterReadError", CultureInfo), RegisterListInBlock[0].RegisterName,
@@ -505,7 +505,7 @@ namespace IO_RS485
                                         // The UI gets the name of the first register in the failed
                                         // block.
                                         IORS485Form.StateChangedEventCallback("RegisterReadFail;" + RegisterListInBlock[0].RegisterName);
-                                        RequestSuccess = false;
+                                        RequestFailed = false;
                                     }
 
                                     // Little wait - let the slave to process the next command
@@ -1186,7 +1186,7 @@ namespace IO_RS485
 
                 // Text that is not alphanumeric, or longer than 15 characters, keeps the focus.
                 // Empty text and closing the form skip the check.
-                if ((!regex.IsMatch(((TextBox)sender).Text) || ((TextBox)sender).Text.Length > 15) && ((TextBox)sender).Text != "" && !FomrClose)
+                if ((!regex.IsMatch(((TextBox)sender).Text) || ((TextBox)sender).Text.Length > 15) && ((TextBox)sender).Text != "" && !FormClose)
                 {
                     // Cancel the event and select the text to be corrected by the user
                     e.Cancel = true;
