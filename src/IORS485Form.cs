@@ -392,7 +392,7 @@ namespace IO_RS485
                 }
             }
 
-            ((IO_RS485.Forms.View.RegisterControl)ViewHolder.UserControl).Enabled = false;
+            ViewHolder.UserControl.Enabled = false;
         }
 
         public void SetRS485DeviceAddress(byte RS485DeviceAddress)
@@ -603,9 +603,7 @@ namespace IO_RS485
         {
             if (this.InvokeRequired)
             {
-                StateChangedEventCallbackDelegate StateChangedEventCallbackDelegate = new StateChangedEventCallbackDelegate(StateChangedEventCallback);
-            
-                this.Invoke(StateChangedEventCallbackDelegate, new object[] {Message});
+                this.Invoke(new StateChangedEventCallbackDelegate(StateChangedEventCallback), new object[] {Message});
             }
             else
             {
@@ -641,9 +639,7 @@ namespace IO_RS485
         {
             if (this.InvokeRequired)
             {
-                StateChangedEventThreadSafe StateChangedEventThreadSafe = new StateChangedEventThreadSafe(StateChanged);
-
-                this.Invoke(StateChangedEventThreadSafe, new object[] {sender, e});
+                this.Invoke(new StateChangedEventThreadSafe(StateChanged), new object[] {sender, e});
             }
             else
             {

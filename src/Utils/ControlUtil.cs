@@ -79,16 +79,16 @@ namespace IO_RS485.Utils
             
             foreach (ToolStripItem childitem in item.DropDownItems)
             {
-                if (childitem.GetType() != typeof(System.Windows.Forms.ToolStripSeparator) && ((ToolStripMenuItem)childitem).HasDropDownItems)
+                if (childitem.GetType() != typeof(ToolStripSeparator) && ((ToolStripMenuItem)childitem).HasDropDownItems)
                 {
                     foreach (ToolStripMenuItem subItem in GetItems((ToolStripMenuItem)childitem))
                     {
                         yield return subItem;
                     }
                 }
-                if (childitem.GetType() != typeof(System.Windows.Forms.ToolStripSeparator))
+                if (childitem.GetType() != typeof(ToolStripSeparator))
                 {
-                    yield return ((ToolStripMenuItem)childitem);
+                    yield return (ToolStripMenuItem)childitem;
                 }
 
             }

@@ -12,7 +12,7 @@ namespace IO_RS485.Utils
         /// </summary>
         public static byte[] StringToByteArray(string hex)
         {
-            return Enumerable.Range(0, hex.Length).Where(x => x % 2 == 0).Select(x => (byte)Convert.ToByte(hex.Substring(x, 2), 16)).ToArray();
+            return Enumerable.Range(0, hex.Length).Where(x => x % 2 == 0).Select(x => Convert.ToByte(hex.Substring(x, 2), 16)).ToArray();
         }
 
         /// <summary>
@@ -93,8 +93,7 @@ namespace IO_RS485.Utils
         /// <param name="Value"></param>
         public static void Init(Byte[] Array,Byte Value)
         {
-            int i = 0;
-            for (i = 0; i < Array.Length; i++)
+            for (int i = 0; i < Array.Length; i++)
             {
                 Array[i] = Value;
             }

@@ -145,13 +145,12 @@ namespace IO_RS485.Connection.Controller
                             var received = 0;
                             var receivedChunk = 0;
                             var buffer = new byte[MAX_BUFFER_SIZE];
-                            var time = new int();
 
                             // A new buffer for every receive, sized by the caller through
                             // ResponseSize before it requests RecResponse.
                             Response = new byte[ResponseSize];
 
-                            time = Environment.TickCount;
+                            var time = Environment.TickCount;
 
                             while (true)
                             {

@@ -292,7 +292,7 @@ namespace IO_RS485.Connection.View {
             else {
                 // The item is matched by its string form. For example, 19200 selects the list
                 // entry "19200".
-                this.BaudrateCB.SelectedItem = NewBaudrate.ToString() ?? "";
+                this.BaudrateCB.SelectedItem = NewBaudrate.ToString();
             }
         }
 

@@ -97,7 +97,7 @@ namespace IO_RS485.Forms.View {
                     if (int.TryParse((string)Control.Tag, out Tag))
                     {
                         if (Tag == InputIdx)
-                            ((Label)Control).Text = InputCount.ToString() ?? "";
+                            ((Label)Control).Text = InputCount.ToString();
                     }
                 }
             }

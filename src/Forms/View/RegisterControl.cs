@@ -348,9 +348,8 @@ namespace IO_RS485
                                     break;
                             }
 
-                            List<List<Register>> RegistersInBlockList = null;
                             // Create list of registers
-                            RegistersInBlockList = RegisterList
+                            List<List<Register>> RegistersInBlockList = RegisterList
                                 .GroupBy(x => x.BlockNumber)
                                 .Select(y => y.ToList())
                                 .ToList();
@@ -485,7 +484,7 @@ namespace IO_RS485
                                             }
                                             catch (Exception e)
                                             {
-                                                Console.WriteLine("Message: " + e.Message + ", stack: " + e.StackTrace.ToString());
+                                                Console.WriteLine("Message: " + e.Message + ", stack: " + e.StackTrace);
                                             }
                                         }
                                     }
@@ -688,7 +687,7 @@ namespace IO_RS485
                     }
                     catch (Exception e)
                     {
-                        Console.WriteLine("Message: " + e.Message + ", stack trace:" + e.StackTrace.ToString());
+                        Console.WriteLine("Message: " + e.Message + ", stack trace:" + e.StackTrace);
                     }
                 }
             }
@@ -705,10 +704,10 @@ namespace IO_RS485
                 // becomes 0x01 and 0x05.
                 Message[2] = (byte)(RegisterAddress.Address / UINT8_MAX);
                 Message[3] = (byte)(RegisterAddress.Address % UINT8_MAX);
-                Message[4] = (byte)0x00;
-                Message[5] = (byte)0x01;
-                Message[6] = (byte)0x00;
-                Message[7] = (byte)0x00;
+                Message[4] = 0x00;
+                Message[5] = 0x01;
+                Message[6] = 0x00;
+                Message[7] = 0x00;
                 // The last two bytes are left zero for SetCRC16, which is given the length of the
                 // first six bytes.
                 CRC16.SetCRC16(Message, Message.Length - 2);
@@ -724,10 +723,10 @@ namespace IO_RS485
                 Message[3] = (byte)(RegisterAddress.Address % UINT8_MAX);
                 // Splits the register count into high and low bytes. For example, 300 becomes 0x01
                 // and 0x2C.
-                Message[4] = (byte)(ReadSize >= UINT8_MAX ? (ReadSize / 256) : 0x00);
+                Message[4] = (byte)(ReadSize >= UINT8_MAX ? (ReadSize / UINT8_MAX) : 0x00);
                 Message[5] = (byte)(ReadSize % UINT8_MAX);
-                Message[6] = (byte)0x00;
-                Message[7] = (byte)0x00;
+                Message[6] = 0x00;
+                Message[7] = 0x00;
                 CRC16.SetCRC16(Message, Message.Length - 2);
                 return Message;
             }
@@ -1118,8 +1117,8 @@ namespace IO_RS485
                 // 0x80.
                 Message[4] = (byte)(Value >= UINT8_MAX ? (Value / UINT8_MAX) : 0x00);
                 Message[5] = (byte)(Value % UINT8_MAX);
-                Message[6] = (byte)0x00;
-                Message[7] = (byte)0x00;
+                Message[6] = 0x00;
+                Message[7] = 0x00;
                 CRC16.SetCRC16(Message, Message.Length - 2);
                 return Message;
             }
